@@ -90,6 +90,7 @@ namespace RaldaNo.Logger
             m_Logger.LogDebug(format, new object[] { arg0 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0>(string format, T0 arg0, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -102,6 +103,7 @@ namespace RaldaNo.Logger
         /// With caller info, string.Format resolves the placeholders, which must be numeric; a
         /// named placeholder would throw FormatException.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0>(string format, T0 arg0, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -118,6 +120,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// The exception is attached on both paths; only the message formatting differs.
         /// </summary>
+        [OverloadResolutionPriority(2)]
         public void DebugFormat<T0>(string format, T0 arg0, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -137,6 +140,7 @@ namespace RaldaNo.Logger
             m_Logger.LogDebug(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -148,6 +152,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Two arguments; with caller info, indexes 0 and 1 are valid for string.Format.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1>(string format, T0 arg0, T1 arg1, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -159,6 +164,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogDebug(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void DebugFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -178,6 +184,7 @@ namespace RaldaNo.Logger
             m_Logger.LogDebug(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -189,6 +196,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Three arguments; with caller info, indexes 0 to 2 are valid.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -200,6 +208,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogDebug(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void DebugFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -219,6 +228,7 @@ namespace RaldaNo.Logger
             m_Logger.LogDebug(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -230,6 +240,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Four arguments; with caller info, indexes 0 to 3 are valid.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -241,6 +252,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogDebug(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void DebugFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -260,6 +272,7 @@ namespace RaldaNo.Logger
             m_Logger.LogDebug(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -271,6 +284,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Five arguments is the largest generic form; more use the params overload.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void DebugFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))
@@ -282,6 +296,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogDebug(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void DebugFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Debug))

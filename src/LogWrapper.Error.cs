@@ -89,6 +89,7 @@ namespace RaldaNo.Logger
             m_Logger.LogError(format, new object[] { arg0 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0>(string format, T0 arg0, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -101,6 +102,7 @@ namespace RaldaNo.Logger
         /// With caller info, string.Format fills numeric placeholders only; a named placeholder
         /// throws FormatException here.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0>(string format, T0 arg0, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -113,6 +115,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogError(format, new object[] { arg0 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void ErrorFormat<T0>(string format, T0 arg0, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -132,6 +135,7 @@ namespace RaldaNo.Logger
             m_Logger.LogError(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -143,6 +147,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Two arguments; indexes 0 and 1 are valid on the caller info path.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1>(string format, T0 arg0, T1 arg1, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -154,6 +159,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogError(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void ErrorFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -173,6 +179,7 @@ namespace RaldaNo.Logger
             m_Logger.LogError(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -184,6 +191,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Three arguments; indexes 0 to 2 are valid on the caller info path.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -195,6 +203,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogError(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void ErrorFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -214,6 +223,7 @@ namespace RaldaNo.Logger
             m_Logger.LogError(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -225,6 +235,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Four arguments; indexes 0 to 3 are valid on the caller info path.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -236,6 +247,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogError(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void ErrorFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -255,6 +267,7 @@ namespace RaldaNo.Logger
             m_Logger.LogError(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -266,6 +279,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Five arguments is the largest generic form; more use the params overload.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void ErrorFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))
@@ -277,6 +291,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogError(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void ErrorFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Error))

@@ -93,6 +93,7 @@ namespace RaldaNo.Logger
             m_Logger.LogInformation(format, new object[] { arg0 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0>(string format, T0 arg0, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -106,6 +107,7 @@ namespace RaldaNo.Logger
         /// such as {0}; a named placeholder like {Id} would throw FormatException here but works on
         /// the template path below.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0>(string format, T0 arg0, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -122,6 +124,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Same as the overload above, with the exception attached whichever path is taken.
         /// </summary>
+        [OverloadResolutionPriority(2)]
         public void InfoFormat<T0>(string format, T0 arg0, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -145,6 +148,7 @@ namespace RaldaNo.Logger
             m_Logger.LogInformation(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -157,6 +161,7 @@ namespace RaldaNo.Logger
         /// String.Format with numeric indexes requires every index to be below the argument count,
         /// here 0 or 1.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1>(string format, T0 arg0, T1 arg1, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -168,6 +173,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogInformation(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void InfoFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -187,6 +193,7 @@ namespace RaldaNo.Logger
             m_Logger.LogInformation(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -198,6 +205,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Three arguments; with caller info on, indexes 0 to 2 are valid for string.Format.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -209,6 +217,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogInformation(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void InfoFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -228,6 +237,7 @@ namespace RaldaNo.Logger
             m_Logger.LogInformation(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -239,6 +249,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Four arguments; with caller info on, indexes 0 to 3 are valid for string.Format.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -250,6 +261,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogInformation(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void InfoFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -269,6 +281,7 @@ namespace RaldaNo.Logger
             m_Logger.LogInformation(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -281,6 +294,7 @@ namespace RaldaNo.Logger
         /// Five arguments is the largest generic overload; longer lists fall through to the params
         /// form.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void InfoFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))
@@ -292,6 +306,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogInformation(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void InfoFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Information))

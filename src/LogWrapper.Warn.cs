@@ -86,6 +86,7 @@ namespace RaldaNo.Logger
             m_Logger.LogWarning(format, new object[] { arg0 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0>(string format, T0 arg0, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -98,6 +99,7 @@ namespace RaldaNo.Logger
         /// With caller info, string.Format requires numeric placeholders; a named placeholder
         /// throws FormatException.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0>(string format, T0 arg0, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -111,6 +113,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogWarning(format, new object[] { arg0 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void WarnFormat<T0>(string format, T0 arg0, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -130,6 +133,7 @@ namespace RaldaNo.Logger
             m_Logger.LogWarning(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -141,6 +145,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Two arguments; indexes 0 and 1 are valid on the caller info path.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1>(string format, T0 arg0, T1 arg1, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -152,6 +157,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogWarning(format, new object[] { arg0, arg1 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void WarnFormat<T0, T1>(string format, T0 arg0, T1 arg1, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -171,6 +177,7 @@ namespace RaldaNo.Logger
             m_Logger.LogWarning(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -182,6 +189,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Three arguments; indexes 0 to 2 are valid on the caller info path.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -193,6 +201,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogWarning(format, new object[] { arg0, arg1, arg2 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void WarnFormat<T0, T1, T2>(string format, T0 arg0, T1 arg1, T2 arg2, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -212,6 +221,7 @@ namespace RaldaNo.Logger
             m_Logger.LogWarning(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -223,6 +233,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Four arguments; indexes 0 to 3 are valid on the caller info path.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -234,6 +245,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogWarning(format, new object[] { arg0, arg1, arg2, arg3 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void WarnFormat<T0, T1, T2, T3>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -253,6 +265,7 @@ namespace RaldaNo.Logger
             m_Logger.LogWarning(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -264,6 +277,7 @@ namespace RaldaNo.Logger
         /// <summary>
         /// Five arguments is the largest generic form; more use the params overload.
         /// </summary>
+        [OverloadResolutionPriority(1)]
         public void WarnFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))
@@ -275,6 +289,7 @@ namespace RaldaNo.Logger
                 m_Logger.LogWarning(format, new object[] { arg0, arg1, arg2, arg3, arg4 });
         }
 
+        [OverloadResolutionPriority(2)]
         public void WarnFormat<T0, T1, T2, T3, T4>(string format, T0 arg0, T1 arg1, T2 arg2, T3 arg3, T4 arg4, Exception ex, bool includeCallerInfo, [CallerMemberName] string caller = "", [CallerFilePath] string path = "", [CallerLineNumber] int line = 0)
         {
             if (!m_Logger.IsEnabled(LogLevel.Warning))

@@ -9,7 +9,7 @@ namespace RaldaNo.Logger
         private static readonly Dictionary<Type, ILogWrapper> m_LogWrapperList = new Dictionary<Type, ILogWrapper>();
         private static bool m_IsConfigured = false;
         private static readonly object m_LockConfObject = new object();
-        private readonly object m_LockObject = new object();
+        private static readonly object m_LockObject = new object();
         private static ILoggerProvider m_LoggerProvider;
 
         public UniversalExtensionManager(ILoggerProvider loggerProvider)
@@ -29,6 +29,10 @@ namespace RaldaNo.Logger
             }
             lock (m_LockConfObject)
             {
+                if (m_IsConfigured)
+                {
+                    return;
+                }
                 m_LoggerProvider = loggerProvider;
                 m_IsConfigured = true;
             }
@@ -37,7 +41,7 @@ namespace RaldaNo.Logger
         // 获得一个日志器
         public ILogWrapper GetLogWrapper(Type type, bool useFullName)
         {
-            lock (this.m_LockObject)
+            lock (m_LockObject)
             {
                 // One wrapper is cached per type, so useFullName from the first request for a type
                 // decides its name for all later callers.

@@ -150,6 +150,25 @@ namespace RaldaNo.Logger.Tests
             Assert.Equal(6, paramsEntry.State.First(kv => kv.Key == "F").Value);
         }
 
+        /// <summary>
+        /// A trailing true selects caller info, and a trailing exception of a derived type is
+        /// attached; neither is taken as one more template argument.
+        /// </summary>
+        [Fact]
+        public void Format_WithTrailingTrueOrException_TakesTheCallerInfoOrExceptionOverload()
+        {
+            ILogWrapper log = new LogWrapper(this.m_Provider, "c");
+            var ex = new InvalidOperationException("e");
+            log.InfoFormat("{0}", 1, true);
+            log.WarnFormat("{0}", 1, ex, true);
+            log.ErrorFormat("{0} {1}", 1, 2, true);
+            log.FatalFormat("{0}", 1, ex);
+
+            Assert.All(this.m_Provider.Entries.Take(3), e => Assert.Matches(@"^\[method Format_WithTrailingTrueOrException_TakesTheCallerInfoOrExceptionOverload in .*LogWrapperTests\.cs line:\d+\]"
+                + Environment.NewLine + "Message: 1", e.Text));
+            Assert.Equal(new Exception[] { null, ex, null, ex }, this.m_Provider.Entries.ConvertAll(e => e.Exception));
+        }
+
         [Fact]
         public void FormatWithProvider_UsesThatProvider_AndWritesPlainText()
         {

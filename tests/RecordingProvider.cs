@@ -13,9 +13,11 @@ namespace RaldaNo.Logger.Tests
         public readonly List<Entry> Entries = new List<Entry>();
         public LogLevel MinLevel = LogLevel.Trace;
         public bool IsDisposed;
+        public Action OnCreateLogger = () => { };
 
         public ILogger CreateLogger(string categoryName)
         {
+            this.OnCreateLogger();
             return new RecordingLogger(this, categoryName);
         }
 
