@@ -29,7 +29,7 @@ namespace RaldaNo.Logger
         {
             if (includeCallerInfo && (!string.IsNullOrEmpty(caller) || !string.IsNullOrEmpty(path)))
             {
-                return string.Format("[method {0} in {1} line:{2}]{3}" + "Message: {4}", caller, path, line, Environment.NewLine, message);
+                return string.Format("[method {0} in {1} line:{2}]{3}Message: {4}", caller, path, line, Environment.NewLine, message);
             }
             else
             {
